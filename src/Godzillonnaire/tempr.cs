@@ -1,0 +1,29 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class tempr : MonoBehaviour
+{
+	public float minuteur = 0.5f;
+
+	public GameObject scrip;
+
+	public void Start()
+	{
+	}
+
+	public void Update()
+	{
+		Vector3 position = ((Component)this).transform.position;
+		float z;
+		position.z = (float)(z = position.z + 0.12f);
+		Vector3 position2;
+		((Component)this).transform.position = (position2 = position);
+		minuteur -= UnityEngine.Time.deltaTime;
+		if (!(minuteur > 0f))
+		{
+			minuteur = 0.5f;
+			((Questions)(object)scrip.GetComponent(typeof(Questions))).Start();
+		}
+	}
+}
