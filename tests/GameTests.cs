@@ -68,6 +68,8 @@ public class GameTests
 		SetBest(30, 20, 10);
 		Play();
 		Step(0.02f, WrongAnswer());
+		// the end flag is taken once, and no other script writes it
+		Assert.Equal(0, PlayerPrefs.GetInt("test"));
 		Assert.Null(GameObject.Find("Question"));
 		Assert.Null(GameObject.Find("Best Scores"));
 		Assert.Equal("0 €", Script<GUIText>("guiscore").text);

@@ -52,8 +52,8 @@ public class _1v100_mob_light : MonoBehaviour
 	public void Update()
 	{
 		test = UnityEngine.PlayerPrefs.GetInt("Current Difficulty") * (100 - nb_eteint) * (100 - nb_eteint);
-		UnityEngine.PlayerPrefs.SetInt("test", test / 1000 + random);
-		nb_faux = UnityEngine.PlayerPrefs.GetInt("test");
+		UnityEngine.PlayerPrefs.SetInt("nb_faux", test / 1000 + random);
+		nb_faux = UnityEngine.PlayerPrefs.GetInt("nb_faux");
 		minuteur += UnityEngine.Time.deltaTime;
 		if (i < nb_faux && UnityEngine.PlayerPrefs.GetInt("MobScreen") == 1)
 		{

@@ -24,6 +24,7 @@ public class yieldd : MonoBehaviour
 	{
 		if (UnityEngine.PlayerPrefs.GetInt("test") == 1)
 		{
+			UnityEngine.PlayerPrefs.SetInt("test", 0);
 			StartCoroutine_Auto(test());
 		}
 	}
