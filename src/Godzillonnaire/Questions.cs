@@ -27,10 +27,10 @@ public class Questions : MonoBehaviour
 		if (question_numero == -1 || UnityEngine.PlayerPrefs.GetInt("random") == 1)
 		{
 			question_numero = UnityEngine.Random.Range(0, questions.Length);
-			((UnityEngine.GUIText)(object)UnityEngine.GameObject.Find("intitule").GetComponent(typeof(UnityEngine.GUIText))).@text = (string)questions[question_numero][0];
+			((UnityEngine.GUIText)UnityEngine.GameObject.Find("intitule").GetComponent(typeof(UnityEngine.GUIText))).text = (string)questions[question_numero][0];
 			for (int num = 1; num <= 3; num++)
 			{
-				((UnityEngine.GUIText)(object)UnityEngine.GameObject.Find(RuntimeServices.op_Addition("intitule", num)).GetComponent(typeof(UnityEngine.GUIText))).@text = (string)questions[question_numero][num];
+				((UnityEngine.GUIText)UnityEngine.GameObject.Find(RuntimeServices.op_Addition("intitule", num)).GetComponent(typeof(UnityEngine.GUIText))).text = (string)questions[question_numero][num];
 			}
 			UnityEngine.PlayerPrefs.SetInt("reponse", (int)questions[question_numero][4]);
 			UnityEngine.PlayerPrefs.SetInt("Current Difficulty", (int)questions[question_numero][5]);

@@ -69,14 +69,14 @@ public class _1v100_mob_light : MonoBehaviour
 				{
 					@string = ((x >= 100) ? RuntimeServices.op_Addition("Cube_", x) : RuntimeServices.op_Addition("Cube_0", x));
 				}
-				if ((UnityEngine.Object)((UnityEngine.Renderer)(object)UnityEngine.GameObject.Find(@string).GetComponent(typeof(UnityEngine.Renderer))).sharedMaterial == red_light || (UnityEngine.Object)((UnityEngine.Renderer)(object)UnityEngine.GameObject.Find(@string).GetComponent(typeof(UnityEngine.Renderer))).sharedMaterial == off_screen)
+				if (((UnityEngine.Renderer)UnityEngine.GameObject.Find(@string).GetComponent(typeof(UnityEngine.Renderer))).sharedMaterial == red_light || ((UnityEngine.Renderer)UnityEngine.GameObject.Find(@string).GetComponent(typeof(UnityEngine.Renderer))).sharedMaterial == off_screen)
 				{
 					i--;
 					minuteur = intervalle - 0.01f;
 				}
 				else
 				{
-					((UnityEngine.Renderer)(object)UnityEngine.GameObject.Find(@string).GetComponent(typeof(UnityEngine.Renderer))).material = red_light;
+					((UnityEngine.Renderer)UnityEngine.GameObject.Find(@string).GetComponent(typeof(UnityEngine.Renderer))).material = red_light;
 					UnityEngine.GameObject.Find(@string).tag = "Red Screen";
 					minuteur = 0f;
 					intervalle = UnityEngine.Random.Range(1, 10);
@@ -93,7 +93,7 @@ public class _1v100_mob_light : MonoBehaviour
 			GameObject[] array2 = array;
 			for (int num2 = array2.Length; num < num2; num++)
 			{
-				((UnityEngine.Renderer)(object)array2[num].GetComponent(typeof(UnityEngine.Renderer))).material = off_screen;
+				((UnityEngine.Renderer)array2[num].GetComponent(typeof(UnityEngine.Renderer))).material = off_screen;
 			}
 			nb_eteint += i;
 			i = 0;
@@ -101,13 +101,13 @@ public class _1v100_mob_light : MonoBehaviour
 			UnityEngine.PlayerPrefs.SetInt("MobScreen", 0);
 			UnityEngine.PlayerPrefs.SetInt("random", 1);
 			Questions.SetActive(true);
-			((UnityEngine.AudioSource)(object)UnityEngine.GameObject.Find("Son d'ambiance").GetComponent(typeof(UnityEngine.AudioSource))).volume = 0.05f;
+			((UnityEngine.AudioSource)UnityEngine.GameObject.Find("Son d'ambiance").GetComponent(typeof(UnityEngine.AudioSource))).volume = 0.05f;
 		}
 		if (UnityEngine.PlayerPrefs.GetInt("MobScreen") == 1)
 		{
 			elim_screen.SetActive(true);
-			((UnityEngine.GUIText)(object)UnityEngine.GameObject.Find("People nb").GetComponent(typeof(UnityEngine.GUIText))).@text = (nb_eteint + i).ToString();
-			((UnityEngine.GUIText)(object)UnityEngine.GameObject.Find("money text").GetComponent(typeof(UnityEngine.GUIText))).@text = RuntimeServices.op_Addition((nb_eteint + i).ToString(), " 000 €");
+			((UnityEngine.GUIText)UnityEngine.GameObject.Find("People nb").GetComponent(typeof(UnityEngine.GUIText))).text = (nb_eteint + i).ToString();
+			((UnityEngine.GUIText)UnityEngine.GameObject.Find("money text").GetComponent(typeof(UnityEngine.GUIText))).text = RuntimeServices.op_Addition((nb_eteint + i).ToString(), " 000 €");
 		}
 		if (UnityEngine.PlayerPrefs.GetInt("MobScreen") == 0)
 		{

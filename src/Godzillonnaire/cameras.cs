@@ -20,8 +20,8 @@ public class cameras : MonoBehaviour
 
 	public void Start()
 	{
-		((UnityEngine.Behaviour)cam_princ).enabled = false;
-		((UnityEngine.Behaviour)cam_start).enabled = true;
+		cam_princ.enabled = false;
+		cam_start.enabled = true;
 		question = UnityEngine.GameObject.Find("Question");
 		question.SetActive(false);
 		Ecran_noir = UnityEngine.GameObject.Find("Ecran_Noir");
@@ -34,8 +34,8 @@ public class cameras : MonoBehaviour
 	{
 		if (UnityEngine.PlayerPrefs.GetInt("Jeu Start") == 1)
 		{
-			((UnityEngine.Behaviour)cam_princ).enabled = true;
-			((UnityEngine.Behaviour)cam_start).enabled = false;
+			cam_princ.enabled = true;
+			cam_start.enabled = false;
 			question.SetActive(true);
 			Ecran_noir.SetActive(true);
 			UnityEngine.PlayerPrefs.SetInt("Jeu Start", 0);

@@ -11,7 +11,7 @@ public class clic_bouton : MonoBehaviour
 
 	public void OnMouseDown()
 	{
-		string text = ((UnityEngine.Object)this).name;
+		string text = name;
 		string text2 = text;
 		if (text2 == "Bouton_Play" || text2 == "Jouer")
 		{

@@ -14,16 +14,16 @@ public class tempr : MonoBehaviour
 
 	public void Update()
 	{
-		Vector3 position = ((Component)this).transform.position;
+		Vector3 position = transform.position;
 		float z;
-		position.z = (float)(z = position.z + 0.12f);
+		position.z = (z = position.z + 0.12f);
 		Vector3 position2;
-		((Component)this).transform.position = (position2 = position);
+		transform.position = (position2 = position);
 		minuteur -= UnityEngine.Time.deltaTime;
 		if (!(minuteur > 0f))
 		{
 			minuteur = 0.5f;
-			((Questions)(object)scrip.GetComponent(typeof(Questions))).Start();
+			((Questions)scrip.GetComponent(typeof(Questions))).Start();
 		}
 	}
 }

@@ -36,7 +36,7 @@ public class test : MonoBehaviour
 
 	public void OnMouseDown()
 	{
-		string text = ((UnityEngine.Object)this).name;
+		string text = name;
 		string text2 = text;
 		switch (text2)
 		{
@@ -49,16 +49,16 @@ public class test : MonoBehaviour
 			}
 			else
 			{
-				UnityEngine.Debug.Log((object)RuntimeServices.op_Addition(((UnityEngine.GameObject.Find("Mur").GetComponent("_1v100_mob_light") as _1v100_mob_light).nb_eteint - (UnityEngine.GameObject.Find("Mur").GetComponent("_1v100_mob_light") as _1v100_mob_light).nb_eteint % 10) * 1000, "€"));
+				UnityEngine.Debug.Log(RuntimeServices.op_Addition(((UnityEngine.GameObject.Find("Mur").GetComponent("_1v100_mob_light") as _1v100_mob_light).nb_eteint - (UnityEngine.GameObject.Find("Mur").GetComponent("_1v100_mob_light") as _1v100_mob_light).nb_eteint % 10) * 1000, "€"));
 				Ecran_de_fin.SetActive(true);
 				Ecran_de_bestscore.SetActive(false);
 				if ((UnityEngine.GameObject.Find("Mur").GetComponent("_1v100_mob_light") as _1v100_mob_light).nb_eteint == 0)
 				{
-					((UnityEngine.GUIText)(object)UnityEngine.GameObject.Find("guiscore").GetComponent(typeof(UnityEngine.GUIText))).@text = "0 €";
+					((UnityEngine.GUIText)UnityEngine.GameObject.Find("guiscore").GetComponent(typeof(UnityEngine.GUIText))).text = "0 €";
 				}
 				else
 				{
-					((UnityEngine.GUIText)(object)UnityEngine.GameObject.Find("guiscore").GetComponent(typeof(UnityEngine.GUIText))).@text = RuntimeServices.op_Addition((UnityEngine.GameObject.Find("Mur").GetComponent("_1v100_mob_light") as _1v100_mob_light).nb_eteint.ToString(), " 000 €");
+					((UnityEngine.GUIText)UnityEngine.GameObject.Find("guiscore").GetComponent(typeof(UnityEngine.GUIText))).text = RuntimeServices.op_Addition((UnityEngine.GameObject.Find("Mur").GetComponent("_1v100_mob_light") as _1v100_mob_light).nb_eteint.ToString(), " 000 €");
 				}
 				UnityEngine.GameObject.Find("Question").SetActive(false);
 				UnityEngine.PlayerPrefs.SetInt("test", 1);
@@ -91,16 +91,16 @@ public class test : MonoBehaviour
 			}
 			else
 			{
-				UnityEngine.Debug.Log((object)RuntimeServices.op_Addition(((UnityEngine.GameObject.Find("Mur").GetComponent("_1v100_mob_light") as _1v100_mob_light).nb_eteint - (UnityEngine.GameObject.Find("Mur").GetComponent("_1v100_mob_light") as _1v100_mob_light).nb_eteint % 10) * 1000, "€"));
+				UnityEngine.Debug.Log(RuntimeServices.op_Addition(((UnityEngine.GameObject.Find("Mur").GetComponent("_1v100_mob_light") as _1v100_mob_light).nb_eteint - (UnityEngine.GameObject.Find("Mur").GetComponent("_1v100_mob_light") as _1v100_mob_light).nb_eteint % 10) * 1000, "€"));
 				Ecran_de_fin.SetActive(true);
 				Ecran_de_bestscore.SetActive(false);
 				if ((UnityEngine.GameObject.Find("Mur").GetComponent("_1v100_mob_light") as _1v100_mob_light).nb_eteint == 0)
 				{
-					((UnityEngine.GUIText)(object)UnityEngine.GameObject.Find("guiscore").GetComponent(typeof(UnityEngine.GUIText))).@text = "0 €";
+					((UnityEngine.GUIText)UnityEngine.GameObject.Find("guiscore").GetComponent(typeof(UnityEngine.GUIText))).text = "0 €";
 				}
 				else
 				{
-					((UnityEngine.GUIText)(object)UnityEngine.GameObject.Find("guiscore").GetComponent(typeof(UnityEngine.GUIText))).@text = RuntimeServices.op_Addition((UnityEngine.GameObject.Find("Mur").GetComponent("_1v100_mob_light") as _1v100_mob_light).nb_eteint.ToString(), " 000 €");
+					((UnityEngine.GUIText)UnityEngine.GameObject.Find("guiscore").GetComponent(typeof(UnityEngine.GUIText))).text = RuntimeServices.op_Addition((UnityEngine.GameObject.Find("Mur").GetComponent("_1v100_mob_light") as _1v100_mob_light).nb_eteint.ToString(), " 000 €");
 				}
 				UnityEngine.GameObject.Find("Question").SetActive(false);
 				UnityEngine.PlayerPrefs.SetInt("test", 1);
@@ -133,16 +133,16 @@ public class test : MonoBehaviour
 			}
 			else
 			{
-				UnityEngine.Debug.Log((object)RuntimeServices.op_Addition(((UnityEngine.GameObject.Find("Mur").GetComponent("_1v100_mob_light") as _1v100_mob_light).nb_eteint - (UnityEngine.GameObject.Find("Mur").GetComponent("_1v100_mob_light") as _1v100_mob_light).nb_eteint % 10) * 1000, "€"));
+				UnityEngine.Debug.Log(RuntimeServices.op_Addition(((UnityEngine.GameObject.Find("Mur").GetComponent("_1v100_mob_light") as _1v100_mob_light).nb_eteint - (UnityEngine.GameObject.Find("Mur").GetComponent("_1v100_mob_light") as _1v100_mob_light).nb_eteint % 10) * 1000, "€"));
 				Ecran_de_fin.SetActive(true);
 				Ecran_de_bestscore.SetActive(false);
 				if ((UnityEngine.GameObject.Find("Mur").GetComponent("_1v100_mob_light") as _1v100_mob_light).nb_eteint == 0)
 				{
-					((UnityEngine.GUIText)(object)UnityEngine.GameObject.Find("guiscore").GetComponent(typeof(UnityEngine.GUIText))).@text = "0 €";
+					((UnityEngine.GUIText)UnityEngine.GameObject.Find("guiscore").GetComponent(typeof(UnityEngine.GUIText))).text = "0 €";
 				}
 				else
 				{
-					((UnityEngine.GUIText)(object)UnityEngine.GameObject.Find("guiscore").GetComponent(typeof(UnityEngine.GUIText))).@text = RuntimeServices.op_Addition((UnityEngine.GameObject.Find("Mur").GetComponent("_1v100_mob_light") as _1v100_mob_light).nb_eteint.ToString(), " 000 €");
+					((UnityEngine.GUIText)UnityEngine.GameObject.Find("guiscore").GetComponent(typeof(UnityEngine.GUIText))).text = RuntimeServices.op_Addition((UnityEngine.GameObject.Find("Mur").GetComponent("_1v100_mob_light") as _1v100_mob_light).nb_eteint.ToString(), " 000 €");
 				}
 				UnityEngine.GameObject.Find("Question").SetActive(false);
 				UnityEngine.PlayerPrefs.SetInt("test", 1);
@@ -167,7 +167,7 @@ public class test : MonoBehaviour
 			}
 			break;
 		}
-		((UnityEngine.AudioSource)(object)UnityEngine.GameObject.Find("Son d'ambiance").GetComponent(typeof(UnityEngine.AudioSource))).volume = 0.01f;
+		((UnityEngine.AudioSource)UnityEngine.GameObject.Find("Son d'ambiance").GetComponent(typeof(UnityEngine.AudioSource))).volume = 0.01f;
 	}
 
 	public void Update()

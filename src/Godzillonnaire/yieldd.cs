@@ -34,9 +34,9 @@ public class yieldd : MonoBehaviour
 		yield return new UnityEngine.WaitForSeconds(5f);
 		Ecran_de_selfscore.SetActive(false);
 		Ecran_de_bestscore.SetActive(true);
-		((UnityEngine.GUIText)(object)UnityEngine.GameObject.Find("guim1").GetComponent(typeof(UnityEngine.GUIText))).@text = RuntimeServices.op_Addition("1.\t\t\t\t", UnityEngine.PlayerPrefs.GetInt("Best1")) + " 000 €";
-		((UnityEngine.GUIText)(object)UnityEngine.GameObject.Find("guim2").GetComponent(typeof(UnityEngine.GUIText))).@text = RuntimeServices.op_Addition("2.\t\t\t\t", UnityEngine.PlayerPrefs.GetInt("Best2")) + " 000 €";
-		((UnityEngine.GUIText)(object)UnityEngine.GameObject.Find("guim3").GetComponent(typeof(UnityEngine.GUIText))).@text = RuntimeServices.op_Addition("3.\t\t\t\t", UnityEngine.PlayerPrefs.GetInt("Best3")) + " 000 €";
+		((UnityEngine.GUIText)UnityEngine.GameObject.Find("guim1").GetComponent(typeof(UnityEngine.GUIText))).text = RuntimeServices.op_Addition("1.\t\t\t\t", UnityEngine.PlayerPrefs.GetInt("Best1")) + " 000 €";
+		((UnityEngine.GUIText)UnityEngine.GameObject.Find("guim2").GetComponent(typeof(UnityEngine.GUIText))).text = RuntimeServices.op_Addition("2.\t\t\t\t", UnityEngine.PlayerPrefs.GetInt("Best2")) + " 000 €";
+		((UnityEngine.GUIText)UnityEngine.GameObject.Find("guim3").GetComponent(typeof(UnityEngine.GUIText))).text = RuntimeServices.op_Addition("3.\t\t\t\t", UnityEngine.PlayerPrefs.GetInt("Best3")) + " 000 €";
 		yield return new UnityEngine.WaitForSeconds(5f);
 		SceneManager.LoadScene("scene");
 	}
