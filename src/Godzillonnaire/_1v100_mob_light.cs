@@ -89,11 +89,9 @@ public class _1v100_mob_light : MonoBehaviour
 		else if (i == nb_faux)
 		{
 			GameObject[] array = UnityEngine.GameObject.FindGameObjectsWithTag("Red Screen");
-			int num = 0;
-			GameObject[] array2 = array;
-			for (int num2 = array2.Length; num < num2; num++)
+			foreach (GameObject red_screen in array)
 			{
-				((UnityEngine.Renderer)array2[num].GetComponent(typeof(UnityEngine.Renderer))).material = off_screen;
+				((UnityEngine.Renderer)red_screen.GetComponent(typeof(UnityEngine.Renderer))).material = off_screen;
 			}
 			nb_eteint += i;
 			i = 0;

@@ -11,15 +11,13 @@ public class clic_bouton : MonoBehaviour
 
 	public void OnMouseDown()
 	{
-		string text = name;
-		string text2 = text;
-		if (text2 == "Bouton_Play" || text2 == "Jouer")
+		if (name == "Bouton_Play" || name == "Jouer")
 		{
 			UnityEngine.GameObject.Find("Bouton_Play").SetActive(false);
 			UnityEngine.GameObject.Find("Bouton_Exit").SetActive(false);
 			UnityEngine.PlayerPrefs.SetInt("Jeu Start", 1);
 		}
-		else if (text2 == "Bouton_Exit" || text2 == "Quitter")
+		else if (name == "Bouton_Exit" || name == "Quitter")
 		{
 			UnityEngine.Application.Quit();
 		}

@@ -15,10 +15,8 @@ public class tempr : MonoBehaviour
 	public void Update()
 	{
 		Vector3 position = transform.position;
-		float z;
-		position.z = (z = position.z + 0.12f);
-		Vector3 position2;
-		transform.position = (position2 = position);
+		position.z += 0.12f;
+		transform.position = position;
 		minuteur -= UnityEngine.Time.deltaTime;
 		if (!(minuteur > 0f))
 		{

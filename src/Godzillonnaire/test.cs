@@ -36,9 +36,7 @@ public class test : MonoBehaviour
 
 	public void OnMouseDown()
 	{
-		string text = name;
-		string text2 = text;
-		switch (text2)
+		switch (name)
 		{
 		case "Reponse1":
 		case "intitule1":
