@@ -42,6 +42,8 @@ public class GameTests
 		Renderer[] screens = Enumerable.Range(1, 100).Select(k => Script<Renderer>("Cube_" + (2 + 4 * k).ToString("000"))).ToArray();
 		Step(0.02f, "Reponse" + PlayerPrefs.GetInt("reponse"));
 		Assert.Null(GameObject.Find("Question"));
+		// only a new question sets the answer again
+		PlayerPrefs.SetInt("reponse", 0);
 		int lit = 0;
 		for (int frame = 0; frame < 5000 && PlayerPrefs.GetInt("MobScreen") == 1; frame++)
 		{
@@ -57,8 +59,9 @@ public class GameTests
 		Assert.Equal(lit, mob.nb_eteint);
 		Assert.Equal(lit, screens.Count(screen => screen.sharedMaterial == mob.off_screen));
 		Assert.NotNull(GameObject.Find("Question"));
-		Assert.Equal(1, PlayerPrefs.GetInt("random"));
+		// tempr draws it within 0.5 s, maybe in the frame that ends the round
 		Step(0.5f);
+		Assert.NotEqual(0, PlayerPrefs.GetInt("reponse"));
 		Assert.Equal(0, PlayerPrefs.GetInt("random"));
 	}
 
